@@ -22,7 +22,7 @@ public class FlappyBird : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if(Input.GetMouseButtonDown(0) || Input.GetKeyDown(KeyCode.Space)) {
+        if(!gameOverObject.activeSelf && (Input.GetMouseButtonDown(0) || Input.GetKeyDown(KeyCode.Space))) {
             SoundController.instance.PlayThisSound("wing", 0.7f);
             // AddForce adds to the current velocity, so rapid taps stack their upward force.
             rigi.AddForce(Vector2.up * speed);
@@ -37,8 +37,7 @@ public class FlappyBird : MonoBehaviour
     private void GameOver() {
         SoundController.instance.PlayThisSound("die", 1f);
         gameOverObject.SetActive(true);
-        // Freezing time stops pipes and physics, but Update still reads input and plays the wing
-        // sound.
+        // Freezing time stops pipes and physics; Update ignores input once gameOverObject shows.
         Time.timeScale = 0;
     }
 

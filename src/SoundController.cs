@@ -3,6 +3,7 @@ using UnityEngine;
 public class SoundController : MonoBehaviour
 {
     public static SoundController instance;
+    private AudioSource source;
 
     /// <summary>
     /// The last instance to wake becomes the global one.
@@ -14,12 +15,11 @@ public class SoundController : MonoBehaviour
 
     public void PlayThisSound(string clipName, float volumeMultiplier)
     {
-        // Each call adds another AudioSource that is never removed, so sources build up over a
-        // run.
-        AudioSource newSource = gameObject.AddComponent<AudioSource>();
+        // One AudioSource, added on the first call, plays every sound at its own volume.
+        if (source == null)
+            source = gameObject.AddComponent<AudioSource>();
 
-        newSource.volume *= volumeMultiplier;
         // Clip must exist at Resources/audio/<clipName>.
-        newSource.PlayOneShot((AudioClip)Resources.Load("audio/" + clipName, typeof(AudioClip)));
+        source.PlayOneShot((AudioClip)Resources.Load("audio/" + clipName, typeof(AudioClip)), volumeMultiplier);
     }
 }

@@ -101,7 +101,7 @@ public class AudioSource : Component
 {
     public float volume = 1;
 
-    public void PlayOneShot(AudioClip clip) => System.Console.WriteLine($"sound {clip.name} {volume}");
+    public void PlayOneShot(AudioClip clip, float volumeScale) => System.Console.WriteLine($"sound {clip.name} {volume * volumeScale}");
 }
 
 public static class Resources
