@@ -99,9 +99,7 @@ public class Rigidbody2D : Component
 
 public class AudioSource : Component
 {
-    public float volume = 1;
-
-    public void PlayOneShot(AudioClip clip, float volumeScale) => System.Console.WriteLine($"sound {clip.name} {volume * volumeScale}");
+    public void PlayOneShot(AudioClip clip, float volumeScale) => System.Console.WriteLine($"sound {clip.name} {volumeScale}");
 }
 
 public static class Resources
